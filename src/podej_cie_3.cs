@@ -148,6 +148,34 @@ namespace SymulatorKaczki
 
   class Program
   {
+    static int Main(string[] args) {
+
+      Kaczka k1 = new DzikaKaczka();
+      k1.wyświetl();
+      k1.wykonajKwacz();
+      k1.wykonajLeć();
+      k1.pływaj();
+
+      Kaczka k2 = new ModelKaczki();
+      k2.wyświetl();
+      k2.wykonajKwacz();
+      k2.wykonajLeć();
+      k2.pływaj();
+
+      Kaczka k3 = new GumowaKaczka();
+      k3.wyświetl();
+      k3.wykonajKwacz();
+      k3.wykonajLeć();
+      k3.pływaj();
+
+      // Behaviours are swapped at run time, with no new subclass.
+      k2.latanieInterfejs = new LotZNapędemRakietowym();
+      k2.wykonajLeć();
+      k3.kwakanieInterfejs = new NieKwacz();
+      k3.wykonajKwacz();
+
+      return 0;
+    }
   }
 
 }

@@ -34,4 +34,22 @@ namespace SymulatorKaczki.Podejście1
 
   }
 
+  class Program
+  {
+    static int Main(string[] args) {
+
+      Kaczka k1 = new DzikaKaczka();
+      k1.wyświetl();
+      k1.kwacz();
+      k1.pływaj();
+
+      Kaczka k2 = new PłaskonosKaczka();
+      k2.wyświetl();
+      k2.kwacz();
+      k2.pływaj();
+
+      return 0;
+    }
+  }
+
 }
