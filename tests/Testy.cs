@@ -27,12 +27,12 @@ namespace SymulatorKaczki.Testy
     public void Podejście1_MainWypisujeObieKaczki() {
       Assert.Equal(new[] {
         "Jestem dziką kaczką.", "Kwa! Kwa!", "Jestem kaczką więc pływam!",
-        "Jestem kaczką płaskonosą.", "Kwa! Kwa!", "Jestem kaczką więc pływam!" }, Uruchom("Podej_cie1"));
+        "Jestem kaczką płaskonosą.", "Kwa! Kwa!", "Jestem kaczką więc pływam!" }, Uruchom("Podejście1"));
     }
 
     [Fact]
     public void Podejście2_MainWypisujeSwojeLinie() {
-      Assert.Equal(new[] { "Pływam!", "Kwa! Kwa!", "Kwa! Kwa!", "Jestem gumową kaczką!" }, Uruchom("Podej_cie2"));
+      Assert.Equal(new[] { "Pływam!", "Kwa! Kwa!", "Kwa! Kwa!", "Jestem gumową kaczką!" }, Uruchom("Podejście2"));
     }
 
     [Fact]
